@@ -1,0 +1,15 @@
+namespace ModCore
+{
+    public enum DifficultyToCreate
+    {
+        /// <summary>
+        /// Explicit values from 1 upward: a higher number means easier; 0 is not a named value.
+        /// </summary>
+        NearImpossible = 1,
+        VeryHard = 2,
+        Hard = 3,
+        Normal = 4,
+        Easy = 5,
+        VeryEasy = 6
+    }
+}

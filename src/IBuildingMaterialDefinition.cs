@@ -1,0 +1,10 @@
+using UnityEngine;
+
+namespace ModCore
+{
+    public interface IBuildingMaterialDefinition
+    {
+        IResourceBase Resource { get; }
+        int Cost { get; }
+    }
+}

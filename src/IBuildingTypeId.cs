@@ -1,0 +1,7 @@
+namespace ModCore
+{
+    public interface IBuildingTypeId
+    {
+        public long BuildingTypeId { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ModCore
+{
+    public interface IItemTypeId
+    {
+        public long ItemTypeId { get; }
+    }
+}

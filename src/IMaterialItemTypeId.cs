@@ -1,0 +1,7 @@
+namespace ModCore
+{
+    public interface IMaterialItemTypeId
+    {
+        public long MaterialItemTypeId { get; }
+    }
+}

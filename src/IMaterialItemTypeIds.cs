@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace ModCore
+{
+    public interface IMaterialItemTypeIds
+    {
+        public List<long> MaterialItemTypeIds { get; }
+    }
+}

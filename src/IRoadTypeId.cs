@@ -1,0 +1,7 @@
+namespace ModCore
+{
+    public interface IRoadTypeId
+    {
+        public long RoadTypeId { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ModCore
+{
+    public interface ISpecificItemTypeId
+    {
+        public long SpecificItemTypeId { get; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ModCore
+{
+    public interface IStatsKeyRequirement : IMilestoneRequirement
+    {
+        public string StatsKey { get; }
+        public int Quantity { get; }
+    }
+}

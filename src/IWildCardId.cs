@@ -1,0 +1,7 @@
+namespace ModCore
+{
+    public interface IWildCardId
+    {
+        public long SpecificItemTypeId { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ModCore
+{
+    public interface IWorkerMilestoneRequirement : IMilestoneRequirement
+    {
+        public int Count { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ModCore
+{
+    public enum MilestoneCategory
+    {
+        Creation,
+        Processing,
+        Expansion,
+        Feats
+    }
+}

@@ -1,0 +1,14 @@
+namespace ModCore
+{
+    public enum MilestoneRequirementType
+    {
+        Resource,
+        Building,
+        Worker,
+        Road,
+        Special,
+        BuildingResearch,
+        StatsKey,
+        MaterialResearch
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+namespace ModCore
+{
+    /// <summary>
+    /// Not serializable as shown, so it cannot be embedded in an asset.
+    /// </summary>
+    public class ModResourceWildCardDefinition : IResourceWildCardDefinition
+    {
+        [field: SerializeField]
+        public long SpecificItemTypeId { get; set; }
+        [field: SerializeField]
+        public Sprite Icon { get; set; }
+        [field: SerializeField]
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ModCore
+{
+    public enum ResourceFilterOption
+    {
+        Bought,
+        Sold
+    }
+}
