@@ -1,0 +1,6 @@
+namespace ModCore
+{
+    public interface IEfficiencyMilestoneRequirement : IMilestoneRequirement
+    {
+    }
+}
