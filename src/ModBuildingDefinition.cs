@@ -59,11 +59,11 @@ namespace ModCore
         [field: SerializeField]
         public bool HeatSourceRequired { get; set; }
         /// <summary>
-        /// Unity colours use a 0 to 1 range, so these components are not on a 0 to 255 scale; the
-        /// value only applies to new instances before any saved value is loaded.
+        /// Grey, on the 0 to 1 range of the engine's colours; the value only applies to new instances
+        /// before any saved value is loaded.
         /// </summary>
         [field: SerializeField]
-        public Color MiniMapColor { get; private set; } = new(128f, 128f, 128f, 255f);
+        public Color MiniMapColor { get; private set; } = new(128f / 255f, 128f / 255f, 128f / 255f, 1f);
 
         [field: SerializeField]
         public RuntimeAnimatorController Animator { get; set; }

@@ -4,10 +4,7 @@ using UnityEngine;
 
 namespace ModCore
 {
-    /// <summary>
-    /// Note the default file name matches the building asset's; only the menu entry differs.
-    /// </summary>
-    [CreateAssetMenu(fileName = "ModBuilding", menuName = "RensaTro/ModRoad")]
+    [CreateAssetMenu(fileName = "ModRoad", menuName = "RensaTro/ModRoad")]
     [System.Serializable]
     public class ModRoadDefinition : ScriptableObject, IRoadDefinition
     {

@@ -68,6 +68,7 @@ namespace ModCore.Tests
                 menuTypes.Add(type);
                 Assert.True(typeof(ScriptableObject).IsAssignableFrom(type));
                 Assert.EndsWith(expected[type].menu, entry.menuName);
+                Assert.Equal(expected[type].file, entry.fileName);
             }
             Assert.Equal(expected.Keys, menuTypes, (a, b) => a == b);
         }
@@ -86,6 +87,9 @@ namespace ModCore.Tests
             Assert.Equal("Cuts logs", building.GetLocalizedDescription());
             Assert.False(building.HasToBeUnlocked);
             Assert.Equal((2, 3, 4, true), (building.Width, building.Height, building.WorkersRequired, building.IsDecor));
+            var color = building.MiniMapColor;
+            Assert.All(new[] { color.r, color.g, color.b, color.a }, c => Assert.InRange(c, 0f, 1f));
+            Assert.Equal((128f / 255f, 128f / 255f, 128f / 255f, 1f), (color.r, color.g, color.b, color.a));
         }
 
         [Fact]
