@@ -126,13 +126,18 @@ var milestones = new IMilestoneRequirement[]
 };
 
 // The game's side: everything below reads through the ModCore interfaces.
+void PrintGridType(IGridTypeDefinition grid)
+{
+    foreach (var index in new[] { 0, 1, 2 })
+    {
+        Console.WriteLine($"  variant {index}: model {NameOf(grid.GetGameModel(index))}, icon {NameOf(grid.GetSprite(index))}");
+    }
+    Console.WriteLine($"  {grid.GetLocalizedName()}: {grid.GetLocalizedDescription()}");
+}
+
 IBuildingDefinition game = building;
 Console.WriteLine($"\nBuilding {game.Name} ({game.BuildingTypeId}):");
-foreach (var index in new[] { 0, 1, 2 })
-{
-    Console.WriteLine($"  variant {index}: model {NameOf(game.GetGameModel(index))}, icon {NameOf(game.GetSprite(index))}");
-}
-Console.WriteLine($"  {game.GetLocalizedName()}: {game.GetLocalizedDescription()}");
+PrintGridType(game);
 Console.WriteLine($"  has to be unlocked: {game.HasToBeUnlocked}; minimap colour: ({game.MiniMapColor.r:0.###}, {game.MiniMapColor.g:0.###}, {game.MiniMapColor.b:0.###}, {game.MiniMapColor.a:0.###})");
 Console.WriteLine($"  footprint {game.Width}x{game.Height}, workers {game.WorkersRequired}, heat source required: {game.HeatSourceRequired}");
 var id = Guid.NewGuid();
@@ -148,11 +153,7 @@ Console.WriteLine($"  costs {buildingCost.Cost} of item {buildingCost.Resource.I
 
 IRoadDefinition gameRoad = road;
 Console.WriteLine($"\nRoad {gameRoad.Name} ({gameRoad.RoadTypeId}): capacity {gameRoad.TrafficCapacity}, bridges allowed: {gameRoad.BridgeAllowed}");
-foreach (var index in new[] { 0, 1, 2 })
-{
-    Console.WriteLine($"  variant {index}: model {NameOf(gameRoad.GetGameModel(index))}, icon {NameOf(gameRoad.GetSprite(index))}");
-}
-Console.WriteLine($"  {gameRoad.GetLocalizedName()}: {gameRoad.GetLocalizedDescription()}");
+PrintGridType(gameRoad);
 
 foreach (IResourceDefinition resource in new[] { ore, ingot })
 {
