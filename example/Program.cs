@@ -16,12 +16,15 @@ T Named<T>(string name) where T : new()
 }
 string NameOf(object item) => item == null ? "none" : names[item];
 
-// The serializer writes a property's compiler-generated backing field, whatever its setter.
+// The serializer writes a property's compiler-generated backing field, whatever its setter, but
+// skips a readonly one (a get-only property's).
 void Serialize(object asset, string property, object value)
 {
-    asset.GetType()
-        .GetField($"<{property}>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic)
-        .SetValue(asset, value);
+    var field = asset.GetType().GetField($"<{property}>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic);
+    if (!field.IsInitOnly)
+    {
+        field.SetValue(asset, value);
+    }
 }
 
 Console.WriteLine("Create menu:");

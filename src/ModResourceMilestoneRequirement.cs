@@ -34,10 +34,10 @@ namespace ModCore
         [field: SerializeField]
         public int Count { get; set; }
         /// <summary>
-        /// Get-only with no setter, so the serialized field can be set in the editor but never from
+        /// Private setter, so the serialized field can be set in the editor but never from other
         /// code.
         /// </summary>
         [field: SerializeField]
-        public int Timeframe { get; }
+        public int Timeframe { get; private set; }
     }
 }

@@ -11,13 +11,15 @@ namespace ModCore.Tests
     {
         /// <summary>
         /// Writes a serialized auto-property's backing field, as the engine's serializer does for
-        /// properties with a private setter or none.
+        /// properties with a private setter; it skips a get-only property's readonly field.
         /// </summary>
         private static void SetSerialized(object target, string property, object value)
         {
-            target.GetType()
-                .GetField($"<{property}>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(target, value);
+            var field = target.GetType().GetField($"<{property}>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (!field.IsInitOnly)
+            {
+                field.SetValue(target, value);
+            }
         }
 
         private static ModBuildingDefinition Building(List<ModelDefinition> models)
