@@ -1,10 +1,10 @@
 namespace ModCore
 {
+    /// <summary>
+    /// Explicit values from 1 upward: a higher number means easier; 0 is not a named value.
+    /// </summary>
     public enum DifficultyToCreate
     {
-        /// <summary>
-        /// Explicit values from 1 upward: a higher number means easier; 0 is not a named value.
-        /// </summary>
         NearImpossible = 1,
         VeryHard = 2,
         Hard = 3,

@@ -3,7 +3,7 @@ using UnityEngine;
 namespace ModCore
 {
     /// <summary>
-    /// Not serializable as shown, so it cannot be embedded in an asset.
+    /// Not marked Serializable, so it cannot be embedded in an asset.
     /// </summary>
     public class ModResourceWildCardDefinition : IResourceWildCardDefinition
     {
